@@ -69,6 +69,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 		Server,
 		LocalDB,
 		WebView2,
-		InfoFlo
+		InfoFlo,
+		DocumentPrinter
 	}
 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using PELDEBEX.Deploy.PersonalSetup.Wizard.Instalers;
 using PELDEBEX.Deploy.Utils;
 using PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers;
 using PELDEBEX.Deploy.PersonalSetup.Wizard.Properties;

@@ -928,6 +928,51 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         }
 
         /// <summary>
+        /// Validates the fields of the chosen account kind, locks the inputs and asks the licence
+        /// server to register a new account or check an existing one.
+        /// </summary>
+        private void BtnRegisterClick(object sender, EventArgs e)
+        {
+            var isNew = rdbComponents.SelectedIndex == 0;
+            var fields = isNew
+                ? new Control[] { txtNEmail, txtNPassword, txtNPasswordConfirmation, txtNFirstName, txtNLastName }
+                : new Control[] { txtLEmail, txtLPass };
+            if (!fields.All(dxValidationProvider1.Validate))
+            {
+                return;
+            }
+
+            rdbComponents.Enabled = false;
+            pnlNewInformation.Enabled = false;
+            lcPanelLocalRegistration.Enabled = false;
+            btnRegister.Enabled = false;
+            lblResultRegister.Visible = false;
+            pictureBox2.Visible = true;
+
+            IActivationBiz activationBiz = new ActivationBiz(Helper.GetWizardConfiguration().ProductBaseName)
+            {
+                EmailAddress = isNew ? txtNEmail.Text : txtLEmail.Text,
+                Password = isNew ? txtNPassword.Text : txtLPass.Text
+            };
+            Func<bool, VerifyResult> func = activationBiz.Verify;
+            func.BeginInvoke(isNew, VerifyCallbackTrial, func);
+        }
+
+        /// <summary>
+        /// The second check of a good serial number, bound to the activation code the server gave.
+        /// </summary>
+        private void SetVerifySerialResult()
+        {
+            IActivationBiz activationBiz = new ActivationBiz(Helper.GetWizardConfiguration().ProductBaseName)
+            {
+                SerialNumber = _activationInfo.SerialNumber,
+                ActivationCode = _licenseInformation.ActivationCode
+            };
+            Func<VerifySerialNumberResult> func = activationBiz.VerifySerialNumber;
+            func.BeginInvoke(VerifySerialNumberCallback, func);
+        }
+
+        /// <summary>
         /// Any edit makes a previous check void, so Next is blocked until the serial is checked
         /// again.
         /// </summary>

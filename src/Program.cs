@@ -5,7 +5,7 @@ using log4net;
 using System.Reflection;
 using PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers;
 using PELDEBEX.ServerCluster.Personal;
-using PELDEBEX.Library.CommonLibrary;
+using PELDEBEX.Utils.Win32;
 using PELDEBEX.Library.FormLibrary;
 using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;
@@ -30,8 +30,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 #region Silence Install
                 try
                 {
-                    string path = Path.Combine(Constants.DeployableWizardResources, "Language");
-                    PELDEBEX.Client.Language.LanguageService.init("StringResources.resources", path);
+                    string path = Path.Combine(Constants.ResourceDir, "Language");
+                    PELDEBEX.Client.Language.LanguageService.Initialize("StringResources.resources", path);
 
                     //Get client path
                     string targetDir = Helper.GetInstallationPath();
@@ -43,7 +43,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
                     // Without a serial number the licence is not checked and the document printer
                     // is left out of the silent install.
-                    string sn = Helper.GetSN();
+                    string sn = Helper.GetSerialNumber();
                     if (!string.IsNullOrEmpty(sn))
                     {
                         // A failed licence lookup is only logged, so the install carries on
@@ -67,7 +67,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                     if (documentPrinter != null)
                         components.Add(documentPrinter);
 
-                    Guid affiliateGuid = Helper.GetAffiliateGUID();
+                    Guid affiliateGuid = Helper.GetResellerId();
                     PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers.ActivationInfo activationInfo = new Helpers.ActivationInfo(affiliateGuid);
                     InstallationManager mgr = InstallationManager.Instance;
                     // In silent mode the client upgrade goes ahead without asking for
@@ -84,14 +84,14 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                     FrmAuto form = new FrmAuto();
                     // The form drives the manager's background install and closes when it
                     // completes; Application.Run blocks until then.
-                    form.SetAsyncWorker(mgr, mgr.Install, targetDir, components, activationInfo);
+                    form.Attach(mgr, mgr.Install, targetDir, components, activationInfo);
                     Application.Run(form);
 
                     string clientPath = Path.Combine(targetDir, Constants.ClientInstallFolder);
                     string applicationFullPath = Path.Combine(clientPath, "Client.WinApp.exe");
                     // The client is started after the form closes, even when the install reported
                     // failure.
-                    ThreadProcess.RunProcess(clientPath, applicationFullPath, null, 200);
+                    ThreadProcess.RunProcessWithoutAdminPrivilege(applicationFullPath, 200);
 
                     return 0;
                 }

@@ -13,7 +13,7 @@ using log4net;
 
 using PELDEBEX.Client.Language;
 using PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers;
-using PELDEBEX.Library.CommonLibrary;
+using PELDEBEX.Utils.Common;
 using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.ServerCluster.License;
 using PELDEBEX.ServerCluster.Personal;
@@ -127,7 +127,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 			InitializeComponent();
 
 			m_selectedComponents = new Dictionary<int, ComponentInfo>();
-		    Guid affiliateGUID = Helper.GetAffiliateGUID();
+		    Guid affiliateGUID = Helper.GetResellerId();
 		    m_activationInfo = new ActivationInfo(affiliateGUID);
             m_verified = false;
 		    m_isFinished = false;
@@ -1140,11 +1140,11 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 		private void InitControls()
 		{
             // Language files are resolved relative to the wizard resources folder.
-            string baseDirectoryLanguage = Constants.DeployableWizardResources +
+            string baseDirectoryLanguage = Constants.ResourceDir +
                                            Path.DirectorySeparatorChar + "Language";
 
             //Initialize the language pack
-            LanguageService.init("StringResources.resources", baseDirectoryLanguage);
+            LanguageService.Initialize("StringResources.resources", baseDirectoryLanguage);
             
             InitInstallation();
             InitClientComponent();
@@ -1412,7 +1412,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 			m_hideLocation = Helper.IsServerInstalled();
 			m_txtLocation.Text = Helper.GetInstallationPath();
 			// A stored serial from an earlier install feeds the preselection in InitControls.
-			m_SN = Helper.GetSN();
+			m_SN = Helper.GetSerialNumber();
 		}
 
 		#region Event handler(s)
@@ -1545,7 +1545,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 			{
 				m_logger.Error("Error on get available free space", ex);
 			}
-            m_lblAvailableSize.Text = lFree != Int64.MinValue ? Format.FormatSize(lFree) : "(unknown)";
+            m_lblAvailableSize.Text = lFree != Int64.MinValue ? lFree.FormatSize() : "(unknown)";
 		}
 
 		private void m_cmdBrowse_Click(object sender, System.EventArgs e)
@@ -1600,7 +1600,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 					info = m_chkComponentsList.Items[e.Index].Value as ComponentInfo;
 					// This mirrors the printer rule. Unchecking the server unchecks the item after
 					// it, which is the printer when it was listed and is still selected.
-					if (info is PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers.ServerComponent)
+					if (info is ServerComponent)
 					{
 						if (m_selectedComponents.ContainsKey(e.Index + 1))
 						{
@@ -1660,7 +1660,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 			}
 			else
 			{
-				m_activationInfo.Mode = RegistrationMode.Registered;
+				m_activationInfo.Mode = RegistrationMode.OnlineActivation;
 				m_lblRegistrationExplaned.Visible = true;
 				m_cmdVerifySerialNumber.Visible = true;
 				m_txtSerialNumber.Visible = true;
@@ -1771,7 +1771,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
 		private void m_cmdVerifySerialNumber_Click(object sender, EventArgs e)
 		{
-			m_activationInfo.Mode = RegistrationMode.Registered;
+			m_activationInfo.Mode = RegistrationMode.OnlineActivation;
 			m_lblVerifySerialNumber.Visible = false;
 			// The busy icon shows and input locks while the check is pending. The result handler
 			// unlocks them on expiry or failure.
@@ -2226,7 +2226,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 		{
             m_images = new ArrayList();
             string filePath = string.Format("{0}{1}{2}{1}Movie", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
-                                            Path.DirectorySeparatorChar, Constants.DeployableWizardResources);
+                                            Path.DirectorySeparatorChar, Constants.ResourceDir);
 			var file = Directory.GetFiles(filePath, "*.png");
 			// The folder must exist. Directory.GetFiles throws if it does not.
 			if (file.Length == 0) return;

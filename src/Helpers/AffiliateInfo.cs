@@ -1,5 +1,4 @@
 using System;
-using PELDEBEX.Library.XML;
 using PELDEBEX.Library.WindowsService;
 using System.Windows.Forms;
 namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers

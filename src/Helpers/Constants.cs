@@ -8,6 +8,26 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
     {
         public const string ResourceDir = "Resources";
 
+        /// <summary>
+        /// The folder of the program, where its language files and images lie.
+        /// </summary>
+        public static string ApplicationPath => AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>
+        /// What WindowsInstaller returns when it finds no product or service location.
+        /// </summary>
+        public const string ConstDefaultProductBaseString = "";
+
+        public const string UpgradeToStartupFolderSuffix = " Auto Update.lnk";
+
+        public static string AutoUpgradeClientProductBaseName => ProductBaseName + " Auto Update";
+
+        public const string AutoUpdateExeFileName = "AutoUpdate.exe";
+
+        public const string Icon = "Dealer.ico";
+
+        public const string LogoFile = "DealerLogo.jpg";
+
         public static Guid InfoFloServerProductId = new Guid("40219222-181A-4786-A588-5B7AFD0860F3");
         public static Guid InfoFloClientProductId = new Guid("15C46FC7-F13F-4641-9F75-C470A50A12E5");
 
@@ -48,7 +68,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
         /// </summary>
         public static string DeployableInstallers => Path.Combine(Environment.CurrentDirectory, "DeployableInstallers");
 
-        public static readonly string ServerFolder;
+        public static readonly string ServerFolder = "Server";
 
         /// <summary>
         /// Read from the wizard configuration on every access, so it always reflects the

@@ -87,10 +87,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 			string targetPath = Path.Combine(targetDir, Constants.ClientInstallFolder);
 			string sourcePath = Path.Combine("Client", Constants.ClientPackage);
 			string selectedTheme = wizardConfiguration.ProductFileName + "_ManufacturerTheme.xml";
-			// The MANUFACTURERTHEME value has no closing quote, so msiexec sees the quoted value
-			// run to the end of the command line. The relative PRODUCTDIR is resolved against the
-			// base directory, which is the working directory.
-			string parameter = @"/qn PRODUCTDIR=""" + sourcePath + @""" INSTALLDIR=""" + targetPath + @""" MANUFACTURERTHEME=""" + selectedTheme;
+			// The relative PRODUCTDIR is resolved against the base directory, which is the working
+			// directory.
+			string parameter = @"/qn PRODUCTDIR=""" + sourcePath + @""" INSTALLDIR=""" + targetPath + @""" MANUFACTURERTHEME=""" + selectedTheme + @"""";
 			int result = RunCmd(AppDomain.CurrentDomain.BaseDirectory, "msiexec", parameter);
 
 			return result;
@@ -187,6 +186,55 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 			handler.EndInvoke(asyncResult);
 		}
 
+		/// <summary>
+		/// Asks the licence server to activate the serial number, or the trial account when there
+		/// is none, on a worker thread. It ends through ActivateLicenseCompleted or
+		/// ActivateLicenseFailed, which set ActivationCompete.
+		/// </summary>
+		public static void ActivateLicense(ActivationInfo activationInfo)
+		{
+			ActivationCompete = false;
+			IActivationBiz activation = new ActivationBiz(GetWizardConfiguration().ProductBaseName)
+			{
+				SerialNumber = activationInfo.SerialNumber,
+				EmailAddress = activationInfo.EmailAddress,
+				Password = activationInfo.Password,
+				ActivationCode = activationInfo.ActivationCode,
+				ActivationCodeFromMacAddress = activationInfo.ActivationCodeFromMacAddress,
+				ActivationCodeOld = activationInfo.ActivationCodeOld
+			};
+			ActivateLicenseDelegate handler = isNew =>
+			{
+				try
+				{
+					bool successful;
+					string message;
+					if (string.IsNullOrEmpty(activation.SerialNumber))
+					{
+						var result = activation.Verify(isNew);
+						successful = result.Successful;
+						message = result.Message;
+					}
+					else
+					{
+						var result = activation.VerifySerialNumber();
+						successful = result.Successful;
+						message = result.Message;
+					}
+
+					if (successful)
+						ActivateLicenseCompleted(activation, EventArgs.Empty);
+					else
+						ActivateLicenseFailed(activation, new PELDEBEXFailedEventArgs(message));
+				}
+				catch (Exception ex)
+				{
+					ActivateLicenseFailed(activation, new PELDEBEXFailedEventArgs(ex.Message));
+				}
+			};
+			handler.BeginInvoke(activationInfo.IsNew, ActivateLicenseCallback, handler);
+		}
+
 		#endregion
 
 		/// <summary>
@@ -231,6 +279,27 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		{
 			ReportStatus(InstallationStep.StartService, true, e.Message);
 		}
+		/// <summary>
+		/// Starts the server's service once its licence file is in place. It ends through
+		/// StartServiceCompleted or StartServiceFailed, which set ActivationCompete.
+		/// </summary>
+		public static void StartService()
+		{
+			ActivationCompete = false;
+			try
+			{
+				using (IServiceController controller = new ServiceController(Constants.InfoFloServiceName))
+				{
+					controller.Start();
+				}
+				StartServiceCompleted(null, EventArgs.Empty);
+			}
+			catch (Exception ex)
+			{
+				StartServiceFailed(null, new PELDEBEXFailedEventArgs(ex.Message));
+			}
+		}
+
 		public static void CopyLicense(string licenseFile)
 		{
 			IActivationBiz activation = new ActivationBiz(GetWizardConfiguration().ProductBaseName);
@@ -525,10 +594,10 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		private static bool IsStartsWith(string file, string start)
 		{
 			string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(file);
-			string startWithOutExtension = Path.GetFileNameWithoutExtension(start);
+			string startWithOutExtension = Path.GetFileNameWithoutExtension(start)?.TrimEnd('*');
 
-			// The comparison is case-insensitive and culture-invariant, so "ServerSetup_1.2.msi"
-			// matches a template of "ServerSetup.msi".
+			// The comparison is case-insensitive and culture-invariant, and the template's trailing
+			// wildcard is dropped, so "ServerSetup.1.2.msi" matches a template of "ServerSetup.*.msi".
 			return fileNameWithoutExtension != null && startWithOutExtension != null && fileNameWithoutExtension.StartsWith(startWithOutExtension, true, CultureInfo.InvariantCulture);
 		}
 		#endregion
@@ -766,7 +835,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 
 			string sourcePath = Path.Combine(Constants.ServerFolder, Constants.ServerPackage);
 			string selectedTheme = wizardConfiguration.ProductFileName + "_ManufacturerTheme.xml";
-			string parameter = @"/qn PRODUCTDIR=""" + sourcePath + @""" INSTALLDIR=""" + targetPath + @""" MANUFACTURERTHEME=""" + selectedTheme;
+			string parameter = @"/qn PRODUCTDIR=""" + sourcePath + @""" INSTALLDIR=""" + targetPath + @""" MANUFACTURERTHEME=""" + selectedTheme + @"""";
 			Logger.LogInformation("server msiexec params: {msiexecparams}", parameter);
 			int result = RunCmd(AppDomain.CurrentDomain.BaseDirectory, "msiexec", parameter);
 

@@ -146,13 +146,13 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                 DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(DevExpress.LookAndFeel.SkinStyle.WXICompact);
 
                 _currentProgress = 2;
-                OnProgress?.Invoke(this, null,
+                _evProgress?.Invoke(this, null,
                     new ProgressEventArgs(_currentProgress, 100, LanguageService.GetString(LanguageItems.WaitingMsg)));
 
                 ActiveMsiFiles();
 
                 _currentProgress = 10;
-                OnProgress?.Invoke(this, null,
+                _evProgress?.Invoke(this, null,
                     new ProgressEventArgs(_currentProgress, 100, LanguageService.GetString(LanguageItems.WaitingMsg)));
 
                 //Install Server
@@ -165,7 +165,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                     var exitCode = InstallOrUpgradeServer();
                     if (_isCompleteInstall)
                     {
-                        OnComplete?.Invoke(this, null,
+                        _evComplete?.Invoke(this, null,
                             new CompleteEventArgs(true, LanguageService.GetString(LanguageItems.InstallFailed)));
                         Logger.LogDebug("Installation stopped by the user");
                         return;
@@ -176,9 +176,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                         Logger.LogDebug("Copy files for upgrade server.....");
                         Logger.LogDebug("Copy files for upgrade server end...");
 
-                        var sourceExe = Path.Combine(@"c:\peldebex\SetupKit", Constants.ClientExe);
+                        var sourceExe = Path.Combine(Constants.DeployableInstallers, Constants.ClientExe);
                         var upgradeTargetFolder = Path.Combine(_targetDir, Constants.GetServerInstallFolder(),
-                            @"c:\peldebex\SetupKit");
+                            @"SetupKit");
                         if (Directory.Exists(upgradeTargetFolder))
                         {
                             // The folder is emptied or created first, because File.Copy without
@@ -193,13 +193,13 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                         var targetExe = Path.Combine(upgradeTargetFolder, Constants.ClientExe);
                         var updaterExe = Path.Combine(upgradeTargetFolder, "PELDEBEXUpdater.exe");
                         System.IO.File.Copy(sourceExe, targetExe);
-                        System.IO.File.Copy(@"c:\peldebex\SetupKit\PELDEBEXUpdater.exe", updaterExe);
+                        System.IO.File.Copy(Path.Combine(Constants.DeployableInstallers, "PELDEBEXUpdater.exe"), updaterExe);
 
                         Logger.LogDebug("Copy files end");
                         if (InstallAutoUpdate)
                         {
                             Logger.LogDebug("Install auto update...");
-                            var zipPackFile = Path.Combine(@"c:\peldebex\SetupKit", Constants.AutoUpdatePackage);
+                            var zipPackFile = Path.Combine(Constants.DeployableInstallers, Constants.AutoUpdatePackage);
                             var tempAutoUpdateFolder = Path.Combine(_targetDir, @"AutoUpdate");
 
                             if (Directory.Exists(tempAutoUpdateFolder))
@@ -237,7 +237,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 
                         var message = string.Format(LanguageService.GetString(LanguageItems.ConfigureServerMsg),
                             Constants.ServerDisplayName);
-                        OnProgress?.Invoke(this, null, new ProgressEventArgs(IncrementProgress(45), 100, message));
+                        _evProgress?.Invoke(this, null, new ProgressEventArgs(IncrementProgress(45), 100, message));
                         if (_activationInfo.ActivationAction == ActivationAction.Activate)
                         {
                             Helper.ActivateLicense(_activationInfo);
@@ -267,7 +267,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 
                         message = string.Format(LanguageService.GetString(LanguageItems.ConfigureServerCompleteMsg),
                             Constants.ServerDisplayName); 
-                        OnProgress?.Invoke(this, null,
+                        _evProgress?.Invoke(this, null,
                             new ProgressEventArgs(IncrementProgress(55), 100, message));
                     }
                 }
@@ -279,14 +279,14 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                     InstallOrUpgradeClient();
                 }
 
-                OnComplete?.Invoke(this, null,
+                _evComplete?.Invoke(this, null,
                     new CompleteEventArgs(true, LanguageService.GetString(LanguageItems.InstallCompleted)));
             }
             catch (Exception e)
             {
                 Logger.LogError(e, "Install application exception");
                 Helper.ReportStatus(InstallationStep.General, false, e.Message);
-                OnComplete?.Invoke(this, null,
+                _evComplete?.Invoke(this, null,
                     new CompleteEventArgs(false, string.Format(LanguageService.GetString(LanguageItems.InstallFailed),
                         e.Message)));
                 // Any exception that escapes the installation flow is recorded as result -4
@@ -338,9 +338,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                 if (isServerInstall && !Helper.BackupDB())
                 {
                     var message = LanguageService.GetString(LanguageItems.GenDataWarning);
-                    var title = LanguageService.GetString(LanguageItems.Warning);
+                    var caption = LanguageService.GetString(LanguageItems.Warning);
                     if (PELDEBEXMessageBox.Show(Launcher.GetMainForm(), message,
-                            title,
+                            caption,
                             MessageBoxButtons.YesNo,
                             MessageBoxIcon.Warning) == DialogResult.No)
                     {
@@ -411,7 +411,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                     // Once the user accepts the server upgrade, the client is overwritten without
                     // asking a second time.
                     _isOverwriteClient = true;
-                    OnProgress?.Invoke(this, null,
+                    _evProgress?.Invoke(this, null,
                         new ProgressEventArgs(IncrementProgress(15), 100,
                             string.Format(LanguageService.GetString(LanguageItems.UninstallAppEx),
                                 Constants.ServerDisplayName)));
@@ -447,7 +447,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
         {
             if (!Helper.IsClientInstalled())
             {
-                OnProgress?.Invoke(this, null,
+                _evProgress?.Invoke(this, null,
                     new ProgressEventArgs(IncrementProgress(75), 100,
                         string.Format(LanguageService.GetString(LanguageItems.InstallAppEx),
                             Constants.ClientDisplayName)));
@@ -493,12 +493,12 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 
             if (_isOverwriteClient)
             {
-                OnProgress?.Invoke(this, null,
+                _evProgress?.Invoke(this, null,
                     new ProgressEventArgs(IncrementProgress(50), 100,
                         string.Format(LanguageService.GetString(LanguageItems.UninstallAppEx),
                             Constants.ClientDisplayName)));
                 Helper.UninstallClient();
-                OnProgress?.Invoke(this, null,
+                _evProgress?.Invoke(this, null,
                     new ProgressEventArgs(IncrementProgress(70), 100,
                         string.Format(LanguageService.GetString(LanguageItems.InstallAppEx),
                             Constants.ClientDisplayName)));
@@ -547,7 +547,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
         /// </summary>
         private int InstallSqlServerLocalDb()
         {
-            OnProgress?.Invoke(this, null, new ProgressEventArgs(IncrementProgress(30), 100,
+            _evProgress?.Invoke(this, null, new ProgressEventArgs(IncrementProgress(30), 100,
                 string.Format(LanguageService.GetString(LanguageItems.InstallAppEx),
                     Constants.SqlServerLocalDBDisplayName)));
             var exitCode = Helper.InstallSqlServerLocalDB();
@@ -562,7 +562,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
         /// </summary>
         private int InstallServer()
         {
-            OnProgress?.Invoke(this, null,
+            _evProgress?.Invoke(this, null,
                 new ProgressEventArgs(IncrementProgress(35), 100,
                     string.Format(LanguageService.GetString(LanguageItems.InstallAppEx),
                         Constants.ServerDisplayName)));
@@ -578,7 +578,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
         /// </summary>
         private int InstallWebView2()
         {
-            OnProgress?.Invoke(this, null, new ProgressEventArgs(IncrementProgress(30), 100,
+            _evProgress?.Invoke(this, null, new ProgressEventArgs(IncrementProgress(30), 100,
                 string.Format(LanguageService.GetString(LanguageItems.InstallAppEx),
                     Constants.WebView2)));
             var exitCode = Helper.InstallWebView2();
@@ -750,7 +750,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
         public void CancelInstallation()
         {
             IfCancel = true;
-            OnProgress?.Invoke(this, null,
+            _evProgress?.Invoke(this, null,
                 new ProgressEventArgs(_currentProgress, 100, LanguageService.GetString(LanguageItems.CancelingMsg)));
         }
     }

@@ -1,7 +1,5 @@
 using System;
 using PELDEBEX.Client.Language;
-using PELDEBEX.Visual;
-using PELDEBEX.Visual.Configuration;
 
 namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 {

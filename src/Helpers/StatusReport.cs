@@ -1,6 +1,5 @@
 using System;
 using PELDEBEX.Client.Language;
-using PELDEBEX.Visual;
 
 namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 {

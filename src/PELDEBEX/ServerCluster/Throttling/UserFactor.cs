@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace PELDEBEX.Deploy.PersonalSetup.Wizard.PELDEBEX.ServerCluster.Throttling
+namespace PELDEBEX.ServerCluster.Throttling
 {
     /// <summary>
     /// User factor
