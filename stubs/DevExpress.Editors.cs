@@ -250,12 +250,7 @@ namespace DevExpress.XtraEditors.Controls
 
         private IList<CheckedListBoxItem> Items => _owner.GetItems();
 
-        public int Add(object value, CheckState state, bool enabled)
-        {
-            var index = _owner.AddItem(new CheckedListBoxItem(_owner, value, state, enabled));
-            _owner.SetItemCheckState(index, state);
-            return index;
-        }
+        public int Add(object value, CheckState state, bool enabled) => _owner.AddItem(new CheckedListBoxItem(_owner, value, state, enabled));
 
         public void Clear() => _owner.ClearItems();
         public int Count => Items.Count;
@@ -522,14 +517,30 @@ namespace DevExpress.XtraEditors
         }
 
         internal IList<CheckedListBoxItem> GetItems() => base.Items.Cast<CheckedListBoxItem>().ToList();
-        internal int AddItem(CheckedListBoxItem item) => base.Items.Add(item);
+        private bool _adding;
+
+        /// <summary>An added item takes its state without raising ItemCheck.</summary>
+        internal int AddItem(CheckedListBoxItem item)
+        {
+            _adding = true;
+            try
+            {
+                var index = base.Items.Add(item);
+                SetItemCheckState(index, item.State);
+                return index;
+            }
+            finally
+            {
+                _adding = false;
+            }
+        }
         internal void ClearItems() => base.Items.Clear();
 
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
         {
             base.OnItemCheck(ice);
             ((CheckedListBoxItem)base.Items[ice.Index]).State = ice.NewValue;
-            ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
+            if (!_adding) ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
         }
 
         public void BeginInit() { }
