@@ -13,11 +13,7 @@ using Xunit;
 
 namespace Setup.Tests
 {
-    /// <summary>
-    /// In-process runs of the program's forms: a scratch registry, Program Files folder and
-    /// settings folder, the stubs/ host scripts on PATH, and helpers to drive the forms.
-    /// </summary>
-    internal static class Ui
+    internal static class Scenario
     {
         /// <summary>
         /// Runs a scenario (a static method of the tests) in a new application domain entered
@@ -29,7 +25,7 @@ namespace Setup.Tests
             var domain = AppDomain.CreateDomain(scenario.Method.Name, null, new AppDomainSetup { ApplicationBase = HostFolder.TestFolder });
             try
             {
-                domain.ExecuteAssembly(typeof(Ui).Assembly.Location, new[] { scenario.Method.DeclaringType.FullName, scenario.Method.Name });
+                domain.ExecuteAssembly(typeof(Scenario).Assembly.Location, new[] { scenario.Method.DeclaringType.FullName, scenario.Method.Name });
             }
             finally
             {
@@ -39,10 +35,10 @@ namespace Setup.Tests
 
         public static int Main(string[] args)
         {
-            Init();
+            Ui.Init();
             try
             {
-                typeof(Ui).Assembly.GetType(args[0]).GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                typeof(Scenario).Assembly.GetType(args[0]).GetMethod(args[1], BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             }
             catch (TargetInvocationException e)
             {
@@ -51,11 +47,18 @@ namespace Setup.Tests
             }
             finally
             {
-                Directory.Delete(Root, true);
+                Directory.Delete(Ui.Root, true);
             }
             return 0;
         }
+    }
 
+    /// <summary>
+    /// In-process runs of the program's forms: a scratch registry, Program Files folder and
+    /// settings folder, the stubs/ host scripts on PATH, and helpers to drive the forms.
+    /// </summary>
+    internal static class Ui
+    {
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "setup-ui-" + Guid.NewGuid().ToString("N"));
         public static readonly string HostLog = Path.Combine(Root, "host.log");
 

@@ -11,6 +11,7 @@ namespace Setup.Tests
             using (var host = new HostFolder())
             {
                 host.MakePackages();
+                host.SetMachineValue(@"Software\PELDEBEX Systems, Inc.\InfoFlo", "SerialNumber", "S-STORED");
 
                 Assert.Equal(0, host.Run("/ax"));
 
@@ -22,6 +23,7 @@ namespace Setup.Tests
                 Assert.True(File.Exists(Path.Combine(company, "InfoFlo Server", "SetupKit", "InfoFlo.exe")));
                 Assert.True(File.Exists(Path.Combine(company, "InfoFlo Server", "SetupKit", "PELDEBEXUpdater.exe")));
                 Assert.True(File.Exists(Path.Combine(company, "InfoFlo Client", "launched.log")));
+                Assert.Contains("The licence server refused the request. Serial number: S-STORED", host.Output);
             }
         }
     }

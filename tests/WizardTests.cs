@@ -42,7 +42,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void SerialCheckShowsTheLicenceServersRefusal() => Ui.InProgram(SerialCheck);
+        public void SerialCheckShowsTheLicenceServersRefusal() => Scenario.InProgram(SerialCheck);
 
         private static void SerialCheck()
         {
@@ -62,7 +62,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void LicenceFileOfAnotherMachineOrNoLicenceFileIsRefused() => Ui.InProgram(LicenceFile);
+        public void LicenceFileOfAnotherMachineOrNoLicenceFileIsRefused() => Scenario.InProgram(LicenceFile);
 
         private static void LicenceFile()
         {
@@ -94,7 +94,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void TrialRegistrationValidatesThenShowsTheRefusal() => Ui.InProgram(TrialRegistration);
+        public void TrialRegistrationValidatesThenShowsTheRefusal() => Scenario.InProgram(TrialRegistration);
 
         private static void TrialRegistration()
         {
@@ -128,7 +128,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void FeaturesListTheLicensedComponents() => Ui.InProgram(Features);
+        public void FeaturesListTheLicensedComponents() => Scenario.InProgram(Features);
 
         private static void Features()
         {
@@ -156,7 +156,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void AgreementMustBeAccepted() => Ui.InProgram(Agreement);
+        public void AgreementMustBeAccepted() => Scenario.InProgram(Agreement);
 
         private static void Agreement()
         {
@@ -184,7 +184,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void DestinationIsCreatedOrRefused() => Ui.InProgram(Destination);
+        public void DestinationIsCreatedOrRefused() => Scenario.InProgram(Destination);
 
         private static void Destination()
         {
@@ -215,7 +215,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void InstallShowsOneResultLineAComponent() => Ui.InProgram(InstallAndResult);
+        public void InstallShowsOneResultLineAComponent() => Scenario.InProgram(InstallAndResult);
 
         private static void InstallAndResult()
         {
@@ -252,7 +252,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void QuitAsksToConfirm() => Ui.InProgram(Quit);
+        public void QuitAsksToConfirm() => Scenario.InProgram(Quit);
 
         private static void Quit()
         {
@@ -273,7 +273,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void FirebirdServerStopsSetup() => Ui.InProgram(Firebird);
+        public void FirebirdServerStopsSetup() => Scenario.InProgram(Firebird);
 
         private static void Firebird()
         {
