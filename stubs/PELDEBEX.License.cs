@@ -38,16 +38,19 @@ namespace PELDEBEX.ServerCluster.License
         public int GetActivationCodeOld() => Code(Environment.MachineName + Environment.ProcessorCount);
     }
 
-    /// <summary>A licence file: serial number, the machine's activation code and the client features.</summary>
+    /// <summary>
+    /// A licence file: serial number, the machine's activation code and the client features,
+    /// which the maker's licence service signs. Its key is not here, so no file's features verify:
+    /// every licence file is refused and the licence check stays in force.
+    /// </summary>
     [XmlRoot("License")]
     public class LicenseFileItem
     {
         public string SerialNumber { get; set; }
         public int ActivationCode { get; set; }
-        public string Features { get; set; }
 
         [XmlIgnore]
-        public object ClientFeatures => Features ?? throw new InvalidDataException("The licence file names no client features.");
+        public object ClientFeatures => throw new InvalidDataException("The licence file's features cannot be verified.");
     }
 }
 

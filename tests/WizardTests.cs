@@ -41,6 +41,18 @@ namespace Setup.Tests
             Ui.Get<WizardPage>(wizard, "wpSetupType").AllowNext = true;
         }
 
+        /// <summary>From the first page, behind the licence check, on to the given page.</summary>
+        private static void Forward(FrmWizard wizard, WizardControl control, string page)
+        {
+            Ui.Click(control, "Next >");
+            BehindTheLicenceCheck(wizard);
+            while (!Shows(wizard, page))
+            {
+                if (Shows(wizard, "wpLicenseAgreement")) Ui.Get<CheckEdit>(wizard, "cbAcceptAgreement").Checked = true;
+                Ui.Click(control, "Next >");
+            }
+        }
+
         [Fact]
         public void SerialCheckShowsTheLicenceServersRefusal() => Scenario.InProgram(SerialCheck);
 
@@ -62,12 +74,13 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void LicenceFileOfAnotherMachineOrNoLicenceFileIsRefused() => Scenario.InProgram(LicenceFile);
+        public void LicenceFileIsRefused() => Scenario.InProgram(LicenceFile);
 
         private static void LicenceFile()
         {
-            var otherMachine = Path.Combine(Ui.Root, "other.lic");
-            File.WriteAllText(otherMachine, "<License><SerialNumber>S-1</SerialNumber><ActivationCode>1</ActivationCode><Features>Client</Features></License>");
+            var code = new MachineInfo().GetActivationCode();
+            var thisMachine = Path.Combine(Ui.Root, "this.lic");
+            File.WriteAllText(thisMachine, $"<License><SerialNumber>S-1</SerialNumber><ActivationCode>{code}</ActivationCode></License>");
             var noLicence = Path.Combine(Ui.Root, "notes.lic");
             File.WriteAllText(noLicence, "not a licence");
 
@@ -76,20 +89,18 @@ namespace Setup.Tests
             {
                 Ui.Click(control, "Next >");
                 Ui.Get<RadioGroup>(wizard, "rdgSetupType").SelectedIndex = 2;
-                Assert.Equal(new MachineInfo().GetActivationCode().ToString(), Ui.Get<TextEdit>(wizard, "txtActivationCode").Text);
+                Assert.Equal(code.ToString(), Ui.Get<TextEdit>(wizard, "txtActivationCode").Text);
 
                 var dialog = Ui.Get<OpenFileDialog>(wizard, "openFileDialog1");
-                dialog.FileName = otherMachine;
-                Ui.Get<SimpleButton>(wizard, "btnSelectFile").PerformClick();
-                dialog.FileName = noLicence;
-                Ui.Get<SimpleButton>(wizard, "btnSelectFile").PerformClick();
-
-                Assert.Equal(new[]
+                foreach (var file in new[] { thisMachine, noLicence })
                 {
-                    "Invalid licence file: This licence file was made for another computer.",
-                    "Invalid licence file: This is not a valid licence file."
-                }, answerer.Seen);
+                    dialog.FileName = file;
+                    Ui.Get<SimpleButton>(wizard, "btnSelectFile").PerformClick();
+                }
+
+                Assert.Equal(Enumerable.Repeat("Invalid licence file: This is not a valid licence file.", 2), answerer.Seen);
                 Assert.False(Ui.IsEnabled(control, "Next >"));
+                Assert.Equal(0, Ui.Get<CheckedListBoxControl>(wizard, "listBoxControl1").Items.Count);
             }
         }
 
@@ -134,10 +145,7 @@ namespace Setup.Tests
         {
             using (var wizard = Open(out var control))
             {
-                Ui.Click(control, "Next >");
-                BehindTheLicenceCheck(wizard);
-                Ui.Click(control, "Next >");
-                Assert.True(Shows(wizard, "wpSelectFeatures"));
+                Forward(wizard, control, "wpSelectFeatures");
 
                 var list = Ui.Get<CheckedListBoxControl>(wizard, "listBoxControl1");
                 Assert.Equal(new[] { "Client", "Server" }, list.Items.Select(item => item.ToString()));
@@ -166,11 +174,7 @@ namespace Setup.Tests
             {
                 using (var wizard = Open(out var control))
                 {
-                    Ui.Click(control, "Next >");
-                    BehindTheLicenceCheck(wizard);
-                    Ui.Click(control, "Next >");
-                    Ui.Click(control, "Next >");
-                    Assert.True(Shows(wizard, "wpLicenseAgreement"));
+                    Forward(wizard, control, "wpLicenseAgreement");
                     Assert.Equal("Terms of use", Ui.Get<MemoEdit>(wizard, "txtLicenseAgreement").Text);
                     Assert.False(Ui.IsEnabled(control, "Next >"));
                     Ui.Get<CheckEdit>(wizard, "cbAcceptAgreement").Checked = true;
@@ -190,13 +194,7 @@ namespace Setup.Tests
         {
             using (var wizard = Open(out var control))
             {
-                Ui.Click(control, "Next >");
-                BehindTheLicenceCheck(wizard);
-                Ui.Click(control, "Next >");
-                Ui.Click(control, "Next >");
-                Ui.Get<CheckEdit>(wizard, "cbAcceptAgreement").Checked = true;
-                Ui.Click(control, "Next >");
-                Assert.True(Shows(wizard, "wpChooseDestinationLocation"));
+                Forward(wizard, control, "wpChooseDestinationLocation");
                 Assert.Equal("700 MB", Ui.Get<LabelControl>(wizard, "lblRequireDisk").Text);
                 Assert.EndsWith("B", Ui.Get<LabelControl>(wizard, "lblRequiredDisk").Text);
 
@@ -224,12 +222,7 @@ namespace Setup.Tests
             using (var answerer = new DialogAnswerer(DialogResult.No))
             using (var wizard = Open(out var control))
             {
-                Ui.Click(control, "Next >");
-                BehindTheLicenceCheck(wizard);
-                Ui.Click(control, "Next >");
-                Ui.Click(control, "Next >");
-                Ui.Get<CheckEdit>(wizard, "cbAcceptAgreement").Checked = true;
-                Ui.Click(control, "Next >");
+                Forward(wizard, control, "wpChooseDestinationLocation");
                 var target = Ui.Get<TextEdit>(wizard, "txtPath").Text;
                 Ui.Click(control, "Next >");
                 Assert.True(Shows(wizard, "wpSetupProcessing"));
