@@ -223,16 +223,14 @@ namespace DevExpress.XtraEditors.Controls
         private readonly CheckedListBoxControl _owner;
         internal CheckState State;
 
-        internal CheckedListBoxItem(CheckedListBoxControl owner, object value, CheckState state, bool enabled)
+        internal CheckedListBoxItem(CheckedListBoxControl owner, object value, CheckState state)
         {
             _owner = owner;
             Value = value;
             State = state;
-            Enabled = enabled;
         }
 
         public object Value { get; }
-        public bool Enabled { get; }
 
         public CheckState CheckState
         {
@@ -250,7 +248,8 @@ namespace DevExpress.XtraEditors.Controls
 
         private IList<CheckedListBoxItem> Items => _owner.GetItems();
 
-        public int Add(object value, CheckState state, bool enabled) => _owner.AddItem(new CheckedListBoxItem(_owner, value, state, enabled));
+        /// <summary>WinForms' checked list has no disabled items, so every item stays enabled.</summary>
+        public int Add(object value, CheckState state, bool enabled) => _owner.AddItem(new CheckedListBoxItem(_owner, value, state));
 
         public void Clear() => _owner.ClearItems();
         public int Count => Items.Count;

@@ -135,8 +135,6 @@ namespace DevExpress.XtraWizard
         public int ImageWidth { get => ImageOptions.ImageWidth; set => ImageOptions.ImageWidth = value; }
         public string FinishText { get => _finishText; set { _finishText = value; UpdateCommands(); } }
 
-        public BaseWizardPage SelectedPage => _selectedPage;
-
         public event WizardPageChangingEventHandler SelectedPageChanging;
         public event WizardPageChangedEventHandler SelectedPageChanged;
         public event CancelEventHandler CancelClick;
