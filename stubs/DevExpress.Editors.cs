@@ -29,18 +29,12 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get; set; }
     }
 
+    /// <summary>Kept only: labels here wrap and align as WinForms lays them out.</summary>
     public class TextOptions
     {
-        private readonly AppearanceObject _owner;
-        private HorzAlignment _hAlignment;
-        internal TextOptions(AppearanceObject owner) { _owner = owner; }
         public WordWrap WordWrap { get; set; }
         public VertAlignment VAlignment { get; set; }
-        public HorzAlignment HAlignment
-        {
-            get => _hAlignment;
-            set { _hAlignment = value; _owner.Apply(); }
-        }
+        public HorzAlignment HAlignment { get; set; }
     }
 
     /// <summary>Colours and font applied to the control that owns them.</summary>
@@ -53,25 +47,23 @@ namespace DevExpress.Utils
         public AppearanceObject(Control control)
         {
             _control = control;
-            TextOptions = new TextOptions(this);
         }
 
         public AppearanceOptions Options { get; } = new AppearanceOptions();
-        public TextOptions TextOptions { get; }
-        public Color BackColor { get => _backColor; set { _backColor = value; Apply(); } }
-        public Color ForeColor { get => _foreColor; set { _foreColor = value; Apply(); } }
-        public Font Font { get => _font; set { _font = value; Apply(); } }
-
-        internal void Apply()
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public Color BackColor
         {
-            if (_control == null) return;
-            // Editors such as a text box take no transparent background; they keep their own.
-            if (!_backColor.IsEmpty && (_backColor.A == 255 || !(_control is TextBoxBase || _control is ListBox))) _control.BackColor = _backColor;
-            if (!_foreColor.IsEmpty) _control.ForeColor = _foreColor;
-            if (_font != null) _control.Font = _font;
-            if (_control is Label label && TextOptions.HAlignment == HorzAlignment.Near)
-                label.TextAlign = ContentAlignment.TopLeft;
+            get => _backColor;
+            set
+            {
+                _backColor = value;
+                // Editors such as a text box take no transparent background; they keep their own.
+                if (value.A == 255 || !(_control is TextBoxBase || _control is ListBox)) _control.BackColor = value;
+            }
         }
+
+        public Color ForeColor { get => _foreColor; set => _control.ForeColor = _foreColor = value; }
+        public Font Font { get => _font; set => _control.Font = _font = value; }
     }
 
     public class FormatInfo
