@@ -465,7 +465,7 @@ namespace DevExpress.XtraEditors
             {
                 var item = Properties.Items[i];
                 var index = i;
-                var button = new RadioButton { Text = item.Description, Enabled = item.Enabled, AutoSize = true, Tag = i };
+                var button = new RadioButton { Text = item.Description, Enabled = item.Enabled, AutoSize = true };
                 button.Location = new Point(4 + i % columns * Math.Max(1, (Width - 8) / columns), 2 + i / columns * Math.Max(20, (Height - 4) / rows));
                 button.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) SelectedIndex = index; };
                 _buttons.Add(button);
