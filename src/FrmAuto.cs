@@ -106,9 +106,11 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 }
                 catch (Exception ex)
                 {
-                    // A failure here only shows a message box; the form stays open and
-                    // DialogResult keeps the Cancel set in Attach.
+                    // A failure here is kept and shown, then the form closes; DialogResult keeps
+                    // the Cancel set in Attach.
+                    WorkerException = ex;
                     PELDEBEXMessageBox.Show(this, ex.Message);
+                    CloseForm();
                 }
 
         }

@@ -441,8 +441,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         {
             _bitmaps = new ArrayList();
             var imagesPath = Path.Combine(Constants.ApplicationPath, @"Images");
-            // Search image file
-            var fileEntries = Directory.GetFiles(imagesPath, "*.jpg");
+            // Search image file; a missing folder counts as no images
+            var fileEntries = Directory.Exists(imagesPath) ? Directory.GetFiles(imagesPath, "*.jpg") : new string[0];
 
             // With no images, the list stays empty and InitForm hides the picture box.
             if (fileEntries.Length == 0)
@@ -645,6 +645,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             if (result != DialogResult.Cancel)
             {
                 txtPath.Text = folderBrowserDialog1.SelectedPath;
+                isValidPath(txtPath, null);
             }
         }
 
@@ -901,7 +902,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
         /// <summary>
         /// The serial check runs on a worker task. Its continuation is scheduled on the UI context
-        /// captured here, so checkVerifySerial may update controls directly.
+        /// captured here, so checkVerifySerial may update controls directly; a check that throws
+        /// shows as a failed one with the error's message.
         /// </summary>
         private void BtnValidateClick(object sender, EventArgs e)
         {
@@ -924,7 +926,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 ActivationCode = 0
             };
             Task.Factory.StartNew(() => activationBiz.VerifySerialNumberWithoutActivate())
-                .ContinueWith(task => this.checkVerifySerial(task.Result), TaskScheduler.FromCurrentSynchronizationContext());
+                .ContinueWith(task => this.checkVerifySerial(task.IsFaulted
+                    ? new SingleProductLicenseInfo { Message = task.Exception.GetBaseException().Message }
+                    : task.Result), TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         /// <summary>
@@ -1260,7 +1264,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
         private void LnkRegister_OpenLink(object sender, OpenLinkEventArgs e)
         {
-            if (!e.EditValue.ToString().ToLower().StartsWith("http://"))
+            if (!e.EditValue.ToString().ToLower().StartsWith("http://") && !e.EditValue.ToString().ToLower().StartsWith("https://"))
             {
                 e.EditValue = "http://" + e.EditValue?.ToString();
             }

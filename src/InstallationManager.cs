@@ -81,6 +81,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             m_targetDir = targetDir;
             m_components = components;
             m_ifCancel = false;
+            IsCanceled = false;
             m_activationInfo = action;
             // As a background thread it does not keep the process alive if the form closes first.
             m_threadRun = new Thread(new ThreadStart(Run)) {Name="Installation", IsBackground= true };
@@ -121,7 +122,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 OnProgress(this, null, new ProgressEventArgs(m_currentPercent, 100, LanguageService.GetString("InstallationManager.SystemCheck")));
 
                 //Need to install server
-                if (DoInstallServer)
+                if (DoInstallServer && !m_ifCancel)
                 {
                     Boolean successed = ServerInstall();
 
@@ -131,7 +132,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                     {
                         if (OnComplete != null)
                         {
-                            CompleteEventArgs ex = new CompleteEventArgs(true,
+                            CompleteEventArgs ex = new CompleteEventArgs(false,
                                 LanguageService.GetString(
                                     "InstallationManager.FailedBackup.ErrorMessage"));
 
@@ -175,7 +176,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 }
 
                 //Need to install/update client
-                if (DoInstallClient)
+                if (DoInstallClient && !m_ifCancel)
                 {
                     #region Install Client
                     m_logger.Debug("Installing client.");
@@ -185,7 +186,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 }
 
                 if (OnComplete != null)
-                    OnComplete(this, null, new CompleteEventArgs(true, LanguageService.GetString("Wizard.frmMain.InstallComplete")));
+                    OnComplete(this, null, new CompleteEventArgs(!m_ifCancel, LanguageService.GetString(m_ifCancel ? "InstallationManager.Install.Cancelled" : "Wizard.frmMain.InstallComplete")));
             }
             catch (Exception ex)
             {
@@ -484,8 +485,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
         public void CancelInstallation()
         {
-            // Only sets the flag and reports it; the running thread never reads it, so the install
-            // goes on.
+            // Only sets the flag and reports it; the running thread reads it before the server and
+            // client steps, skips those not yet started and reports the run as cancelled.
             m_ifCancel = true;
             if(OnProgress!=null)
                 OnProgress(this, null, new ProgressEventArgs(m_currentPercent, 100, LanguageService.GetString("InstallationManager.Install.Cancelled")));

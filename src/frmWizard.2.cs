@@ -1553,7 +1553,10 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 			m_folderBrowserDialog.ShowNewFolderButton = true;
 			m_folderBrowserDialog.Description = LanguageService.GetString("Wizard.frmMain.m_wpLocation.SelectFolder"); 
 			if (m_folderBrowserDialog.ShowDialog(this) != DialogResult.Cancel)
+			{
 				m_txtLocation.Text = m_folderBrowserDialog.SelectedPath;
+				m_txtLocation_Leave(m_txtLocation, null);
+			}
 		}
 
 		private void m_chkLicense_CheckedChanged(object sender, EventArgs e)
@@ -2198,9 +2201,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 				{
 					m_lblStatus.Visible = true;
 					m_lblStatus2.Visible = true;
-					// The icon file is loaded again and converted for the shortcut hint. This
-					// assumes the file was found when the form was built.
-					m_picIcon.Image = ((Icon)LoadDealerImage(Constants.Icon, false)).ToBitmap();
+					// The icon file is loaded again and converted for the shortcut hint; without
+					// it, the built-in client icon is used.
+					m_picIcon.Image = ((Icon)LoadDealerImage(Constants.Icon, false) ?? Properties.Resources.Client).ToBitmap();
 					m_picIcon.Visible = true;
 					m_picShortcut.Visible = true;
 					m_picShortcut.BringToFront();

@@ -19,8 +19,8 @@ namespace PELDEBEX.Utils.Win32
 
         private static RegistryKey OpenProduct(Guid productCode)
         {
-            return Registry.LocalMachine.OpenSubKey($@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\{productCode}")
-                   ?? Registry.LocalMachine.OpenSubKey($@"SOFTWARE\WOW6432Node\Microsoft\Windows\CurrentVersion\Uninstall\{productCode}");
+            return Registry.LocalMachine.OpenSubKey($@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\{productCode:B}")
+                   ?? Registry.LocalMachine.OpenSubKey($@"SOFTWARE\WOW6432Node\Microsoft\Windows\CurrentVersion\Uninstall\{productCode:B}");
         }
 
         public bool IsInstalled(Guid productCode)

@@ -14,14 +14,15 @@ namespace Setup.Tests
     /// <summary>An install over an installed server backs up its database first.</summary>
     public class ServerInstalledTests
     {
-        private static IDictionary<ComponentType, ComponentInstallResult> InstallServer()
+        private static IDictionary<ComponentType, ComponentInstallResult> InstallServer(out CompleteEventArgs completion)
         {
             Ui.MakePackages();
             var manager = InstallationManager.Instance;
-            var done = false;
-            manager.OnComplete += (sender, key, e) => done = true;
+            CompleteEventArgs done = null;
+            manager.OnComplete += (sender, key, e) => done = e;
             manager.Install(Path.Combine(Ui.Root, "target"), new List<ComponentInfo> { new ServerComponent() }, new ActivationInfo(Guid.Empty));
-            Ui.WaitUntil(() => done, 60000);
+            Ui.WaitUntil(() => done != null, 60000);
+            completion = done;
             return manager.ComponentInstallResultByComponentTypes;
         }
 
@@ -35,7 +36,7 @@ namespace Setup.Tests
             File.WriteAllText(Path.Combine(folder, "PSLFbServer.fdb"), "data");
             File.WriteAllText(Path.Combine(folder, "PSLFbServerLog.fdb"), "log");
 
-            var results = InstallServer();
+            var results = InstallServer(out _);
 
             var backups = Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "InfoFlo"))
                 .Select(Path.GetFileName).ToList();
@@ -48,6 +49,7 @@ namespace Setup.Tests
             // Mono has no COM, so the new package's version cannot be read here: the version
             // comparison ends as an unknown error and the installed server stays.
             Assert.Equal(-4, results[ComponentType.Server].InstallExitCode);
+            Assert.Equal("1.0.0", Helper.GetInstalledVersionOfServer());
         }
 
         [Fact]
@@ -59,10 +61,11 @@ namespace Setup.Tests
             Ui.RegisterServer();
             using (var answerer = new DialogAnswerer(DialogResult.No))
             {
-                var results = InstallServer();
+                var results = InstallServer(out var completion);
 
                 Assert.Equal(new[] { "Warning: The database could not be backed up. Go on with the installation anyway?" }, answerer.Seen);
                 Assert.Equal(-1, results[ComponentType.Server].InstallExitCode);
+                Assert.False(completion.IfSuccessful);
                 Assert.False(File.Exists(Ui.HostLog));
             }
         }

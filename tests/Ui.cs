@@ -91,7 +91,7 @@ namespace Setup.Tests
         {
             var folder = Path.Combine(Root, "InfoFlo Server");
             Directory.CreateDirectory(folder);
-            using (var key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + Constants.InfoFloServerProductId))
+            using (var key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + Constants.InfoFloServerProductId.ToString("B")))
             {
                 key.SetValue("InstallLocation", folder);
                 key.SetValue("DisplayVersion", "1.0.0");
@@ -102,7 +102,7 @@ namespace Setup.Tests
         /// <summary>Registers the server's service, running, as the service manager keeps it.</summary>
         public static void RegisterService(string folder)
         {
-            using (var key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\" + Constants.InfoFloServiceName))
+            using (var key = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\InfoFloServerService"))
             {
                 key.SetValue("ImagePath", Path.Combine(folder, "Server.exe"));
                 key.SetValue("Status", (int)ServiceControllerStatus.Running);
@@ -160,7 +160,7 @@ namespace Setup.Tests
                     }
                     else if (form.GetType().Name == "DialogForm")
                     {
-                        form.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                        form.Controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "OK").PerformClick();
                     }
                 }
             };

@@ -209,6 +209,17 @@ namespace Setup.Tests
                 Ui.Call(wizard, "isValidPath", path, EventArgs.Empty);
                 Assert.True(Directory.Exists(path.Text));
                 Assert.True(Ui.IsEnabled(control, "Next >"));
+
+                // A folder picked with Browse after a refused path is checked again.
+                path.Text = Path.Combine(file, "Setup");
+                Ui.Call(wizard, "isValidPath", path, EventArgs.Empty);
+                Ui.Get<FolderBrowserDialog>(wizard, "folderBrowserDialog1").SelectedPath = Ui.Root;
+                using (new DialogAnswerer(DialogResult.OK))
+                {
+                    Ui.Get<SimpleButton>(wizard, "btnSelectPath").PerformClick();
+                }
+                Assert.Equal(Ui.Root, path.Text);
+                Assert.True(Ui.IsEnabled(control, "Next >"));
             }
         }
 
@@ -241,6 +252,27 @@ namespace Setup.Tests
                 Ui.Click(control, "Finish");
                 Ui.WaitUntil(() => wizard.IsDisposed);
                 Assert.Empty(answerer.Seen);
+            }
+        }
+
+        [Fact]
+        public void OpensWithoutSlides() => Scenario.InProgram(NoSlides);
+
+        private static void NoSlides()
+        {
+            var images = Path.Combine(HostFolder.TestFolder, "Images");
+            Directory.Move(images, images + ".away");
+            try
+            {
+                using (var wizard = Open(out var control))
+                {
+                    Assert.True(Ui.IsEnabled(control, "Next >"));
+                    Assert.False(Ui.Get<PictureBox>(wizard, "pictureBox1").Visible);
+                }
+            }
+            finally
+            {
+                Directory.Move(images + ".away", images);
             }
         }
 

@@ -123,9 +123,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
             get
             {
                 var config = Helper.GetWizardConfiguration();
-                // ProductBaseName and config.ProductBaseName read the same configuration value, so
-                // this replacement leaves the literal unchanged.
-                return "FMPServerService".Replace(ProductBaseName, config.ProductBaseName);
+                // The literal's "FMP" prefix gives way to the configured product base name.
+                return "FMPServerService".Replace("FMP", config.ProductBaseName);
             }
         }
 

@@ -434,9 +434,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 
 		private static int UninstallProduct(Guid productId)
 		{
-			// /X takes the product code, so removal works without the package file. /q runs
+			// /X takes the product code in braces, so removal works without the package file. /q runs
 			// without UI, and the exit code is msiexec's.
-			string parameter = $"/q /X {productId}";
+			string parameter = $"/q /X {productId:B}";
 			var process = new Process();
 			var startInfo = new ProcessStartInfo
 			{
@@ -502,7 +502,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		/// <returns>System.String.</returns>
 		private static string GetProductRootSecond(Guid productId)
 		{
-			return $"SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\{productId}";
+			return $"SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\{productId:B}";
 		}
 
 		/// <summary>
@@ -512,7 +512,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		/// <returns>System.String.</returns>
 		private static string GetProductRoot(Guid productId)
 		{
-			return $"SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\{productId}";
+			return $"SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\{productId:B}";
 		}
 
 		public static void MoveResources(string sourceDir, string targetDir)
@@ -976,10 +976,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 			{
 
 				string desktopFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), @"Temp\");
-				// The "hh" format gives a 12-hour clock with no AM/PM, so a backup at 01:00 and
-				// one at 13:00 on the same day get the same name. Names are unique only to the
-				// second.
-				string dbFileName = $"{DateTime.Now:MM-dd-yyyy-hh-mm-ss}.fbk";
+				// The "HH" format gives a 24-hour clock. Names are unique only to the second.
+				string dbFileName = $"{DateTime.Now:MM-dd-yyyy-HH-mm-ss}.fbk";
 				string fileDestination = Path.Combine(desktopFolder, dbFileName);
 
 
@@ -1083,9 +1081,9 @@ WITH COMPRESSION, NOFORMAT, NOINIT, NAME = N'PSLFbServerBackup-Full Database Bac
 				}
 
 				// Example: "PSLFbServer.fdb" copied at 14:05:09 on 3 Feb 2024 becomes
-				// "PSLFbServer-02-03-2024-02-05-09.fdb". The copy overwrites any file with the
+				// "PSLFbServer-02-03-2024-14-05-09.fdb". The copy overwrites any file with the
 				// same name.
-				string destFileName = $"{fileNameWithoutExtension}-{DateTime.Now:MM-dd-yyyy-hh-mm-ss}{extension}";
+				string destFileName = $"{fileNameWithoutExtension}-{DateTime.Now:MM-dd-yyyy-HH-mm-ss}{extension}";
 				string destFile = Path.Combine(publicFolder, destFileName);
 
 				if (File.Exists(sourceFile))

@@ -126,9 +126,10 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                 ComponentInstallResultByComponentTypes[(ComponentType) item]= new ComponentInstallResult();
                 ComponentInstallResultByComponentTypes[(ComponentType)item].ComponentType = (ComponentType)item;
             }
-            // The cancel flag is reset for each run. CancelInstallation sets it, but this flow
-            // never reads it.
+            // The cancel and stop flags are reset for each run. CancelInstallation sets the cancel
+            // flag, but this flow never reads it.
             IfCancel = false;
+            _isCompleteInstall = false;
             _activationInfo=activationInfo;
             // The install runs on a background thread, so it does not keep the process alive once
             // the UI exits. Every event below is raised from this thread.
@@ -166,7 +167,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                     if (_isCompleteInstall)
                     {
                         _evComplete?.Invoke(this, null,
-                            new CompleteEventArgs(true, LanguageService.GetString(LanguageItems.InstallFailed)));
+                            new CompleteEventArgs(false, LanguageService.GetString(LanguageItems.InstallFailed)));
                         Logger.LogDebug("Installation stopped by the user");
                         return;
                     }
