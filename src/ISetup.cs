@@ -1,6 +1,4 @@
-using PELDEBEX.Deploy.PersonalSetup.Wizard;
-
-namespace f3t2N1rU38RTWIEDjW
+namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 {
     /// <summary>
     /// Contract for a setup step driven by events and cancellable with a reason.
