@@ -52,7 +52,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
         private ArrayList _bitmaps;
 
-        private string _appActivated;
+        private string _savedSerialNumber;
 
         private readonly IDictionary<int, ComponentInfo> _componentsSelected;
 
@@ -98,7 +98,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
             // Starts empty so the serial prefill in InitForm is skipped unless InitData finds a
             // stored serial number.
-            _appActivated = string.Empty;
+            _savedSerialNumber = string.Empty;
 
             InitializeComponent();
 
@@ -134,8 +134,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             var languagePath = Path.Combine(Constants.ApplicationPath, @"Languages");
             LanguageService.Initialize("SetupResource", languagePath);
 
-            // InitData fills _serverInstalled and _appActivated, which later steps in this method
-            // and the page navigation depend on.
+            // InitData fills _serverInstalled and _savedSerialNumber, which later steps in this
+            // method and the page navigation depend on.
             InitData();
 
             // init component
@@ -203,8 +203,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             plOffline.Visible = false;
             // The activation code of this machine is shown read-only for the offline path, so the
             // user can fetch a licence file that matches it.
-            var initActivationCode = _activationInfo.ActivationCode;
-            txtActivationCode.Text = initActivationCode.ToString(CultureInfo.InvariantCulture);
+            txtActivationCode.Text = _activationInfo.ActivationCode.ToString(CultureInfo.InvariantCulture);
             lblPleaseDownloadLicenseFile.Text = LanguageService.GetString("PleaseDownloadLicenseFile");
             btnSelectFile.Text = LanguageService.GetString("SelectFile");
             lblActivationCode.Text = LanguageService.GetString("ActivationCode");
@@ -223,9 +222,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             // A serial number already stored on this machine selects online activation and fills
             // the field. The handlers are called by hand because events are not yet registered at
             // this point.
-            if (!string.IsNullOrEmpty(_appActivated))
+            if (!string.IsNullOrEmpty(_savedSerialNumber))
             {
-                txtSerialNumber.Text = _appActivated;
+                txtSerialNumber.Text = _savedSerialNumber;
                 rdgSetupType.SelectedIndex = 1;
                 this.lblEnterSerialNumber.Text = LanguageService.GetString("SerialApplied");
                 OnSelectChanged(this, null);
@@ -327,8 +326,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             xtraWizardControl1.CustomizeCommandButtons += xtraWizardControl1_CustomizeCommandButtons;
             this.FormClosing += FrmWizard_FormClosing;
 
-            installationManager.OnProgress += daefclProgress_OnProgress;
-            installationManager.OnComplete += daefclProgress_OnComplete;
+            installationManager.OnProgress += installationManager_OnProgress;
+            installationManager.OnComplete += installationManager_OnComplete;
 
         }
 
@@ -384,7 +383,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             _serverInstalled = Helper.IsServerInstalled();
 
             txtPath.Text = Helper.GetInstallationPath();
-            _appActivated = Helper.GetSerialNumber();
+            _savedSerialNumber = Helper.GetSerialNumber();
         }
 
         private void InitServerComponent()
@@ -529,7 +528,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         /// Called on the installer's thread. BeginInvoke queues the update on the UI thread without
         /// blocking the installer, and the delegate is created once and reused.
         /// </summary>
-        private void daefclProgress_OnComplete(object sender, string key, CompleteEventArgs e)
+        private void installationManager_OnComplete(object sender, string key, CompleteEventArgs e)
         {
             if (InvokeRequired)
             {
@@ -549,7 +548,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         /// Same marshalling as OnComplete. The progress bar and label must only be touched on the
         /// UI thread.
         /// </summary>
-        private void daefclProgress_OnProgress(object sender, string key, ProgressEventArgs e)
+        private void installationManager_OnProgress(object sender, string key, ProgressEventArgs e)
         {
             if (InvokeRequired)
             {
@@ -819,7 +818,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 txtPath.Focus();
                 // Computed on entry because the selected components are known only after the
                 // feature page.
-                lblRequireDisk.Text = CalculateAvailableDisk();
+                lblRequireDisk.Text = CalculateRequiredDisk();
             }
             else if (e.Page == wpSetupProcessing)
             {
@@ -1205,23 +1204,22 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             // only once.
             foreach (var componentInstallResult in installResults)
             {
-                var component = componentInstallResult;
-                if (component.Value.IsInstallSuccess)
+                if (componentInstallResult.Value.IsInstallSuccess)
                 {
                     continue;
                 }
 
-                var isExited =
-                    componentProcessDetails.All(m => m.ComponentType != component.Value.ComponentType);
+                var isNotListed =
+                    componentProcessDetails.All(m => m.ComponentType != componentInstallResult.Value.ComponentType);
 
-                if (isExited)
+                if (isNotListed)
                 {
-                    componentProcessDetails.Add(component.Value);
+                    componentProcessDetails.Add(componentInstallResult.Value);
                 }
             }
 
             // check complete install component
-            var isHasError = componentProcessDetails.Any(m => !m.IsInstallSuccess);
+            var hasError = componentProcessDetails.Any(m => !m.IsInstallSuccess);
 
             // Render Installation result
             foreach (var result in componentProcessDetails)
@@ -1234,7 +1232,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 flowLayoutPanel1.Controls.Add(componentResult);
             }
 
-            if (isHasError)
+            if (hasError)
             {
                 wpSetupCompleted.Text = LanguageService.GetString("SetupInstallError");
                 wpSetupCompleted.FinishText = LanguageService.GetString("Finish");
@@ -1275,7 +1273,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         /// For example, a client size of 200 and a server size of 500 give "700 MB". A value that
         /// cannot be parsed returns the "cannot calculate" text instead.
         /// </summary>
-        private string CalculateAvailableDisk()
+        private string CalculateRequiredDisk()
         {
             var requiredSize = 0;
             try
@@ -1294,7 +1292,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             }
             catch (Exception ex)
             {
-                Logger?.LogError(ex, "CalculateAvailableDisk ex");
+                Logger?.LogError(ex, "CalculateRequiredDisk ex");
                 return LanguageService.GetString("CanNotCalculateTheRequiredAmountDisk");
             }
 
