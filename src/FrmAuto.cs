@@ -35,7 +35,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
         private string _message;
         private Action<string, IList<ComponentInfo>, ActivationInfo> _method;
-        private IWizardNotifier _interval_worker;
+        private IWizardNotifier _worker;
         private Func<object, string, DialogEventArgs, DialogResult> _dialogDelegate;
         private Func<object, string, FormEventArgs, FormReturnArgs> _formDelegate;
         private Action<string> _setStatusMsgDelegate;
@@ -44,7 +44,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         private Action<long> _setProgressMaximumDelegate;
         private Action<long> _setProgressValueDelegate;
         private long _currentProgress;
-        private ActivationInfo _activation_info;
+        private ActivationInfo _activationInfo;
         private CloseDelegate _closeForm;
         private IList<ComponentInfo> _components;
 
@@ -102,7 +102,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 {
                     // The installer method runs synchronously inside Load; when it returns, any
                     // work still running elsewhere reports back through the attached events.
-                    _method(_message, _components, _activation_info); 
+                    _method(_message, _components, _activationInfo); 
                 }
                 catch (Exception ex)
                 {
@@ -116,26 +116,26 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         }
 
         /// <summary>
-        /// Initialize Instaler
+        /// Initialize Installer
         /// </summary>
-        /// <param name="instaler">installer class</param>
+        /// <param name="installer">installer class</param>
         /// <param name="method">method</param>
         /// <param name="message">message</param>
         /// <param name="components">components</param>
         /// <param name="info">activation info</param>
-        internal void Attach(IWizardNotifier instaler, Action<string, IList<ComponentInfo>, ActivationInfo> method, string message, IList<ComponentInfo> components, ActivationInfo info)
+        internal void Attach(IWizardNotifier installer, Action<string, IList<ComponentInfo>, ActivationInfo> method, string message, IList<ComponentInfo> components, ActivationInfo info)
         {
             // Attach has to be called before the form is shown, since Load reads the method and
             // arguments stored here.
-            _interval_worker = instaler;
+            _worker = installer;
             _method = method;
             _message = message;
             _components = components;
-            _activation_info = info; 
-            _interval_worker.OnProgress += _interval_worker_OnProgress;
-            _interval_worker.OnDialog += _interval_worker_OnDialog;
-            _interval_worker.OnForm += _interval_worker_OnForm;
-            _interval_worker.OnComplete += _interval_worker_OnComplete;
+            _activationInfo = info; 
+            _worker.OnProgress += _worker_OnProgress;
+            _worker.OnDialog += _worker_OnDialog;
+            _worker.OnForm += _worker_OnForm;
+            _worker.OnComplete += _worker_OnComplete;
 
             // Set dialog result
             DialogResult = DialogResult.Cancel;
@@ -145,7 +145,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         /// int.MinValue acts as the "not set" marker for Total and Current, so one event can update
         /// just part of the display.
         /// </summary>
-        private void _interval_worker_OnProgress(object sender, string key, ProgressEventArgs e)
+        private void _worker_OnProgress(object sender, string key, ProgressEventArgs e)
         {
             // Only if is set
             if (e.Total != int.MinValue)
@@ -164,30 +164,30 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             WorkerRet = e.Ret;
         }
 
-        private DialogResult _interval_worker_OnDialog(object sender, string key, DialogEventArgs e)
+        private DialogResult _worker_OnDialog(object sender, string key, DialogEventArgs e)
         {
             return DialogDisplay(sender, key, e);
         }
 
-        private FormReturnArgs _interval_worker_OnForm(object sender, string key, FormEventArgs e)
+        private FormReturnArgs _worker_OnForm(object sender, string key, FormEventArgs e)
         {
             return FormDisplay(sender, key, e);
         }
 
-        private void _interval_worker_OnComplete(object sender, string key, CompleteEventArgs e)
+        private void _worker_OnComplete(object sender, string key, CompleteEventArgs e)
         {
             // A second completion event after the first one cleared the worker is ignored.
-            if (_interval_worker == null)
+            if (_worker == null)
                 return;
 
             try
             {
                 // Unsubscribing first keeps late events from the worker from reaching a form that
                 // is about to close.
-                _interval_worker.OnComplete -= _interval_worker_OnComplete;
-                _interval_worker.OnProgress -= _interval_worker_OnProgress;
-                _interval_worker.OnDialog -= _interval_worker_OnDialog;
-                _interval_worker.OnForm -= _interval_worker_OnForm; 
+                _worker.OnComplete -= _worker_OnComplete;
+                _worker.OnProgress -= _worker_OnProgress;
+                _worker.OnDialog -= _worker_OnDialog;
+                _worker.OnForm -= _worker_OnForm; 
                 
                 // Setting the value to Maximum fills the bar; when Maximum is 0 the percentage
                 // divides by zero and gives NaN.
@@ -201,8 +201,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                 WorkerRet = e.Ret;
                 WorkerException = e.Exception;
 
-                // Interval Worker is not set
-                _interval_worker = null;
+                // Worker is not set
+                _worker = null;
                 // The result is set before closing so a caller reading DialogResult after
                 // ShowDialog sees success or cancel.
                 CloseForm();
@@ -210,20 +210,10 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
             finally
             {
                 // Cleared again here so a later call returns early even if the close above throws.
-                _interval_worker = null;
+                _worker = null;
             }
         }
 
-        /// <summary>
-        /// Methods
-        /// </summary>
-        public delegate void Action();
-        public delegate void Action<T1, T2, T3>(T1 arg1, T2 arg2, T3 arg3);
-        public delegate TResult Func<TResult>();
-        public delegate TResult Func<T, TResult>(T a);
-        public delegate TResult Func<T1, T2, TResult>(T1 arg1, T2 arg2);
-        public delegate TResult Func<T1, T2, T3, TResult>(T1 arg1, T2 arg2, T3 arg3);
-        public delegate TResult Func<T1, T2, T3, T4, TResult>(T1 arg1, T2 arg2, T3 arg3, T4 arg4);
         private delegate void CloseDelegate();
 
 
