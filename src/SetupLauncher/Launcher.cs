@@ -69,7 +69,7 @@ namespace SetupLauncher
 
                 LanguageService.Initialize("Client", languageFile);
 
-                var intallationFolder = Helper.GetInstallationPath();
+                var installationFolder = Helper.GetInstallationPath();
                 var clientComponent = new ClientComponent();
                 var serverComponent = new ServerComponent();
 
@@ -112,7 +112,7 @@ namespace SetupLauncher
                 actInfo.IsNew = false;
                 actInfo.ActivationAction = PELDEBEX.Deploy.PersonalSetup.Wizard.ActivationAction.Activate;
                 actInfo.SerialNumber = serialNumber;
-                actInfo.ServerInstallDir = Path.Combine(intallationFolder, Constants.GetServerInstallFolder());
+                actInfo.ServerInstallDir = Path.Combine(installationFolder, Constants.GetServerInstallFolder());
 
                 var installationMgr = InstallationManager.Instance;
                 installationMgr.InstallAutoUpdate = false;
@@ -122,7 +122,7 @@ namespace SetupLauncher
                 System.Windows.Forms.Application.EnableVisualStyles();
                 System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
 
-                _logger.LogDebug("Installation Folder {intallationFolder}", intallationFolder);
+                _logger.LogDebug("Installation Folder {installationFolder}", installationFolder);
                 foreach (var comp in components)
                 {
                     _logger.LogDebug("Component {ComponentName}", comp.ComponentName);
@@ -130,14 +130,14 @@ namespace SetupLauncher
 
                 var frmAuto = new FrmAuto();
                 _mainForm = frmAuto;
-                frmAuto.Attach(installationMgr, installationMgr.Install, intallationFolder, components, actInfo);
+                frmAuto.Attach(installationMgr, installationMgr.Install, installationFolder, components, actInfo);
 
                 // Blocks until FrmAuto closes; the client is launched only after that.
                 System.Windows.Forms.Application.Run(frmAuto);
 
                 // Started without admin rights so the client does not inherit the installer's
                 // elevation.
-                ThreadProcess.RunProcessWithoutAdminPrivilege(Path.Combine(Path.Combine(intallationFolder, Constants.ClientInstallFolder), @"binKT.exe"), 200);
+                ThreadProcess.RunProcessWithoutAdminPrivilege(Path.Combine(Path.Combine(installationFolder, Constants.ClientInstallFolder), @"binKT.exe"), 200);
 
                 return 0;
             }
