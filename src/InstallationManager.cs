@@ -158,7 +158,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
                             Helper.ActivateLicense(m_activationInfo);
                             // Polls once a second with no timeout, so the run waits as long as
                             // activation stays incomplete.
-                            while (!Helper.ActivationCompete)
+                            while (!Helper.ActivationComplete)
                             {
                                 System.Threading.Thread.Sleep(TimeSpan.FromSeconds(1));
                             }

@@ -96,9 +96,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		}
 		public static string GetInstalledVersionOfClient()
 		{
-			string _installedVersion = GetInstalledVersion(Constants.InfoFloClientProductId);
-			Logger.LogDebug("[InstalledVersion]: [{InstalledVersion}]", _installedVersion);
-			return _installedVersion;
+			string installedVersion = GetInstalledVersion(Constants.InfoFloClientProductId);
+			Logger.LogDebug("[InstalledVersion]: [{InstalledVersion}]", installedVersion);
+			return installedVersion;
 		}
 
 		public static string GetMsiVersionOfClient()
@@ -165,10 +165,10 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		#region "Activation"
 
 		/// <summary>
-		/// Gets or sets the activation compete.
+		/// Gets or sets the activation complete.
 		/// </summary>
-		/// <value><c>true</c> if [activation compete]; otherwise, <c>false</c>.</value>
-		public static bool ActivationCompete { get; private set; }
+		/// <value><c>true</c> if [activation complete]; otherwise, <c>false</c>.</value>
+		public static bool ActivationComplete { get; private set; }
 
 		/// <summary>
 		/// Gets or sets the activation successful.
@@ -189,11 +189,11 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		/// <summary>
 		/// Asks the licence server to activate the serial number, or the trial account when there
 		/// is none, on a worker thread. It ends through ActivateLicenseCompleted or
-		/// ActivateLicenseFailed, which set ActivationCompete.
+		/// ActivateLicenseFailed, which set ActivationComplete.
 		/// </summary>
 		public static void ActivateLicense(ActivationInfo activationInfo)
 		{
-			ActivationCompete = false;
+			ActivationComplete = false;
 			IActivationBiz activation = new ActivationBiz(GetWizardConfiguration().ProductBaseName)
 			{
 				SerialNumber = activationInfo.SerialNumber,
@@ -238,33 +238,33 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		#endregion
 
 		/// <summary>
-		/// Each completion or failure handler sets ActivationCompete, so a caller polling that flag
+		/// Each completion or failure handler sets ActivationComplete, so a caller polling that flag
 		/// sees the last event's ActivationSuccessful.
 		/// </summary>
 		private static void StartServiceFailed(object sender, PELDEBEXFailedEventArgs e)
 		{
-			ActivationCompete = true;
+			ActivationComplete = true;
 			ActivationSuccessful = false;
 			ReportStatus(InstallationStep.StartService, false, e.Message);
 		}
 
 		private static void ActivateLicenseFailed(object sender, PELDEBEXFailedEventArgs e)
 		{
-			ActivationCompete = true;
+			ActivationComplete = true;
 			ActivationSuccessful = false;
 			ReportStatus(InstallationStep.ActivateLicense, false, e.Message);
 		}
 
 		private static void StartServiceCompleted(object sender, EventArgs e)
 		{
-			ActivationCompete = true;
+			ActivationComplete = true;
 			ActivationSuccessful = true;
 			ReportStatus(InstallationStep.StartService, true, string.Empty);
 		}
 
 		private static void ActivateLicenseCompleted(object sender, EventArgs e)
 		{
-			ActivationCompete = true;
+			ActivationComplete = true;
 			ActivationSuccessful = true;
 
 			ReportStatus(InstallationStep.ActivateLicense, true, string.Empty);
@@ -281,11 +281,11 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		}
 		/// <summary>
 		/// Starts the server's service once its licence file is in place. It ends through
-		/// StartServiceCompleted or StartServiceFailed, which set ActivationCompete.
+		/// StartServiceCompleted or StartServiceFailed, which set ActivationComplete.
 		/// </summary>
 		public static void StartService()
 		{
-			ActivationCompete = false;
+			ActivationComplete = false;
 			try
 			{
 				using (IServiceController controller = new ServiceController(Constants.InfoFloServiceName))
@@ -606,13 +606,13 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		public static bool IsWebView2Installed()
 		{
 			// Check if WebView2 registry is available
-			var isRegistryValueSet = DoesRegistyContainValidValue("SOFTWARE\\WOW6432Node\\Microsoft\\EdgeUpdate\\Clients\\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}"
+			var isRegistryValueSet = DoesRegistryContainValidValue("SOFTWARE\\WOW6432Node\\Microsoft\\EdgeUpdate\\Clients\\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}"
 					, Registry.LocalMachine);
 
 			// Check if WebView2 is installed for current user (per user runtime)
 			if (!isRegistryValueSet)
 			{
-				isRegistryValueSet = DoesRegistyContainValidValue("SOFTWARE\\Microsoft\\EdgeUpdate\\Clients\\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}"
+				isRegistryValueSet = DoesRegistryContainValidValue("SOFTWARE\\Microsoft\\EdgeUpdate\\Clients\\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}"
 					, Registry.CurrentUser);
 			}
 
@@ -620,15 +620,15 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 		}
 
 		// This function examines registry value and return true if registry exists and has non empty value
-		private static bool DoesRegistyContainValidValue(string registyPath, RegistryKey root)
+		private static bool DoesRegistryContainValidValue(string registryPath, RegistryKey root)
 		{
-			using (RegistryKey registryVersionKey = root.OpenSubKey(registyPath))
+			using (RegistryKey registryVersionKey = root.OpenSubKey(registryPath))
 			{
 				if (registryVersionKey != null)
 				{
 					var registryVersionValue = registryVersionKey.GetValue("pv") as string;
 
-					// The pv field is set to 0.0.0.0 if the webview is corrupem
+					// The pv field is set to 0.0.0.0 if the webview is corrupt
 					// 0.0.0.0 is an invalid version, but this hack is needed to work around 0.0.0.0 pv
 					if (string.IsNullOrWhiteSpace(registryVersionValue) || registryVersionValue == "0.0.0.0")
 					{
@@ -943,9 +943,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 				// Null when the service config file does not exist. The check below treats null as
 				// "copy the .fdb files".
 				SqlConnectionStringBuilder builder = GetDBConnectionStringBuilder();
-				if (DatabaseContainsFirebirdValue(builder))
+				if (IsSqlServerDatabase(builder))
 				{
-					return BackupFirebird(builder);
+					return BackupSqlServerDatabase(builder);
 				}
 
 				bool result = false;
@@ -970,15 +970,15 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
 			}
 		}
 
-		private static bool BackupFirebird(SqlConnectionStringBuilder builder)
+		private static bool BackupSqlServerDatabase(SqlConnectionStringBuilder builder)
 		{
 			using (var connection = new SqlConnection(builder.ConnectionString))
 			{
 
-				string desktopFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), @"Temp\");
+				string tempFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), @"Temp\");
 				// The "HH" format gives a 24-hour clock. Names are unique only to the second.
 				string dbFileName = $"{DateTime.Now:MM-dd-yyyy-HH-mm-ss}.fbk";
-				string fileDestination = Path.Combine(desktopFolder, dbFileName);
+				string fileDestination = Path.Combine(tempFolder, dbFileName);
 
 
 				string sql = @"BACKUP DATABASE @databaseName 
@@ -1030,11 +1030,11 @@ WITH COMPRESSION, NOFORMAT, NOINIT, NAME = N'PSLFbServerBackup-Full Database Bac
 			}
 		}
 
-		private static bool DatabaseContainsFirebirdValue(SqlConnectionStringBuilder builder)
+		private static bool IsSqlServerDatabase(SqlConnectionStringBuilder builder)
 		{
-			// Returns true when the data source does NOT contain "firebirdsql", so the SQL Server
-			// BACKUP path runs when the name has no Firebird marker. A null builder (config file
-			// absent) returns false and falls through to the file-copy retries.
+			// A data source without the "firebirdsql" marker is SQL Server, backed up with BACKUP. A
+			// null builder (config file absent) returns false and falls through to the file-copy
+			// retries.
 			return builder != null && (builder.DataSource.IndexOf("firebirdsql", StringComparison.OrdinalIgnoreCase) == -1);
 		}
 

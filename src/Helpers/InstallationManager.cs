@@ -245,7 +245,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                             // This waits with no timeout, checking once per second until the
                             // helper reports that activation has finished. The installation thread
                             // stays blocked until then.
-                            while (!Helper.ActivationCompete)
+                            while (!Helper.ActivationComplete)
                             {
                                 Thread.Sleep(TimeSpan.FromSeconds(1));
                             }
@@ -258,9 +258,9 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                         {
                             Helper.CopyLicense(_activationInfo.LicenseFilePath);
                             // After the license file is copied, the service is started, and then
-                            // the same wait on ActivationCompete is used as for online activation.
+                            // the same wait on ActivationComplete is used as for online activation.
                             Helper.StartService();
-                            while (!Helper.ActivationCompete)
+                            while (!Helper.ActivationComplete)
                             {
                                 Thread.Sleep(TimeSpan.FromSeconds(1));
                             }
