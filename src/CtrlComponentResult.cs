@@ -21,7 +21,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
         static readonly IList<int> INSTALLED_EXIT_CODES = new List<int>
         {
             0, // ERROR_SUCCESS
-            -2
+            (int)ExitCode.ExistVersionNewThanInstalled
         };
 
         /// <summary>

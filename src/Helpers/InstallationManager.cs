@@ -50,7 +50,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
         #region
 
         private bool _isOverwriteClient;
-        private bool _isCompleteInstall;
+        private bool _isInstallStopped;
 
 
 
@@ -129,7 +129,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
             // The cancel and stop flags are reset for each run. CancelInstallation sets the cancel
             // flag, but this flow never reads it.
             IfCancel = false;
-            _isCompleteInstall = false;
+            _isInstallStopped = false;
             _activationInfo=activationInfo;
             // The install runs on a background thread, so it does not keep the process alive once
             // the UI exits. Every event below is raised from this thread.
@@ -164,7 +164,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                     // user declined the upgrade, and -4 means an exception. Only 0 continues with
                     // the upgrade-kit copy, auto-update and licensing.
                     var exitCode = InstallOrUpgradeServer();
-                    if (_isCompleteInstall)
+                    if (_isInstallStopped)
                     {
                         _evComplete?.Invoke(this, null,
                             new CompleteEventArgs(false, LanguageService.GetString(LanguageItems.InstallFailed)));
@@ -222,13 +222,13 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                             var description = Constants.AutoUpgradeClientProductBaseName;
                             var specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
                             var productFolder = Helper.GetWizardConfiguration().ManufacturerName;
-                            var shortCutFolder = Path.Combine(specialFolder, productFolder, shortCutName);
+                            var shortcutPath = Path.Combine(specialFolder, productFolder, shortCutName);
                             var exePath = Path.Combine(tempAutoUpdateFolder, Constants.AutoUpdateExeFileName);
 
                             // The old shortcut is removed before it is created again, so a changed
                             // target or description replaces the old one.
-                            Disk.SafeDelete(shortCutFolder);
-                            CreateWindowsShorCut(shortCutFolder, description, exePath);
+                            Disk.SafeDelete(shortcutPath);
+                            CreateWindowsShortcut(shortcutPath, description, exePath);
                             Logger.LogDebug("Install auto update end");
                         }
                         else
@@ -293,7 +293,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                 // Any exception that escapes the installation flow is recorded as result -4
                 // against ComponentType.InfoFlo, after the failure has been reported.
                 ComponentInstallResultByComponentTypes[ComponentType.InfoFlo].IsInstall = true;
-                ComponentInstallResultByComponentTypes[ComponentType.InfoFlo].InstallExitCode = -4;
+                ComponentInstallResultByComponentTypes[ComponentType.InfoFlo].InstallExitCode = (int)ExitCode.UnknownError;
             }
         }
 
@@ -301,7 +301,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
         /// Creates a shortcut to the executable, using the executable's own folder as the working
         /// directory and its first icon.
         /// </summary>
-        private void CreateWindowsShorCut(string path, string description, string exePath)
+        private void CreateWindowsShortcut(string path, string description, string exePath)
         {
             ShellShortcut lnk = new ShellShortcut(path)
             {
@@ -350,10 +350,10 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                         // This flag makes InstallationProcess stop right after this method
                         // returns. The client step is skipped and completion is reported with the
                         // failed message.
-                        _isCompleteInstall = true;
+                        _isInstallStopped = true;
                         ComponentInstallResultByComponentTypes[ComponentType.Server].IsInstall = true;
-                        ComponentInstallResultByComponentTypes[ComponentType.Server].InstallExitCode = -1;
-                        return -1;
+                        ComponentInstallResultByComponentTypes[ComponentType.Server].InstallExitCode = (int)ExitCode.BackupDatabaseError;
+                        return (int)ExitCode.BackupDatabaseError;
                     }
                 }
 
@@ -398,8 +398,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                     Logger.LogDebug("Server does not need to be installed repeatedly");
                     Helper.ReportStatus(InstallationStep.ServerUpgrade, true, string.Empty);
                     ComponentInstallResultByComponentTypes[ComponentType.Server].IsInstall = true;
-                    ComponentInstallResultByComponentTypes[ComponentType.Server].InstallExitCode = -2;
-                    return -2;
+                    ComponentInstallResultByComponentTypes[ComponentType.Server].InstallExitCode = (int)ExitCode.ExistVersionNewThanInstalled;
+                    return (int)ExitCode.ExistVersionNewThanInstalled;
                 }
 
                 var title = string.Format(LanguageService.GetString(LanguageItems.UpgradeTitle), installedVersion,
@@ -426,8 +426,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                 else
                 {
                     ComponentInstallResultByComponentTypes[ComponentType.Server].IsInstall = true;
-                    ComponentInstallResultByComponentTypes[ComponentType.Server].InstallExitCode = -3;
-                    return -3;
+                    ComponentInstallResultByComponentTypes[ComponentType.Server].InstallExitCode = (int)ExitCode.ExistPreviousVersion;
+                    return (int)ExitCode.ExistPreviousVersion;
                 }
             }
             catch (Exception e)
@@ -435,8 +435,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
                 Logger.LogError(e, "InstallServer exception");
                 Helper.ReportStatus(InstallationStep.ServerInstall, false, e.Message);
                 ComponentInstallResultByComponentTypes[ComponentType.Server].IsInstall = true;
-                ComponentInstallResultByComponentTypes[ComponentType.Server].InstallExitCode = -4;
-                return -4;
+                ComponentInstallResultByComponentTypes[ComponentType.Server].InstallExitCode = (int)ExitCode.UnknownError;
+                return (int)ExitCode.UnknownError;
             }
         }
 

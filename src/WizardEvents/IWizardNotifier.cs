@@ -15,6 +15,6 @@ namespace WizardEvents
 		/// <summary>
 		/// The meaning of the string argument is not fixed by this contract.
 		/// </summary>
-		void Cancel(string p0);
+		void Cancel(string key);
 	}
 }
