@@ -22,10 +22,6 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
         public ProgressEventArgs(int current, int total, string message)
         {
-            // These sentinel assignments are overwritten at once; only the message-only
-            // constructor keeps them.
-            this.Current = int.MinValue;
-            this.Total = int.MinValue;
             this.Current = current;
             this.Total = total;
             this.Message = message;
@@ -33,8 +29,6 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
         public ProgressEventArgs(int current, int total, string message, object ret)
         {
-            this.Current = int.MinValue;
-            this.Total = int.MinValue;
             this.Current = current;
             this.Total = total;
             this.Message = message;

@@ -71,7 +71,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 		private ServerComponent m_serverComponent;
 		private ComponentInfo m_clientComponent;
 		private ComponentInfo m_printerComponent;
-		private SingleProductLicenseInfo m_lisenceInfo;
+		private SingleProductLicenseInfo m_licenseInfo;
 		private ActivationInfo m_activationInfo;
 		private DevExpress.XtraWizard.WizardPage m_wpTrialDetails;
 		private DevExpress.XtraEditors.LabelControl m_lblTrialName;
@@ -1405,7 +1405,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
 		private void InitInstallation()
 		{
-			m_lisenceInfo = null;
+			m_licenseInfo = null;
 			Constants.InitServerInstallFolder();
 			// An existing server install fixes the install folder, so the folder page is skipped
 			// later.
@@ -1843,7 +1843,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
 		private void SetVerifyNoActivationSerialNumberResult(SingleProductLicenseInfo verifySerialNumberResult)
 		{
-			m_lisenceInfo = verifySerialNumberResult;
+			m_licenseInfo = verifySerialNumberResult;
 
 			if (verifySerialNumberResult.IsSuccessful)
 			{
@@ -2000,7 +2000,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 		{
 			IActivationBiz activationBiz = new ActivationBiz();
 			activationBiz.SerialNumber = m_activationInfo.SerialNumber;
-			activationBiz.ActivationCode = m_lisenceInfo.ActivationCode;
+			activationBiz.ActivationCode = m_licenseInfo.ActivationCode;
 			Func<VerifySerialNumberResult> func = activationBiz.VerifySerialNumber;
 			func.BeginInvoke(VerifySerialNumberCallback, func);
 		}

@@ -35,8 +35,8 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard.Helpers
             // needed for each step value.
             String msg = LanguageService.GetString("&While doing&: " + this.Step.ToString());
             // A null Message becomes an empty line, so the result always has three lines.
-            String msgErro = (String.IsNullOrEmpty(this.Message)) ? String.Empty : this.Message;
-            return msg + "\r\n" + result + "\r\n" + msgErro;
+            String msgError = (String.IsNullOrEmpty(this.Message)) ? String.Empty : this.Message;
+            return msg + "\r\n" + result + "\r\n" + msgError;
         }
 
     }
