@@ -1345,7 +1345,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 
 			// Trial Registration
 			m_rdgTrialAccountExist.SelectedIndexChanged += m_rdgTrialAccountExist_Click;
-			m_cmdSubmitTrial.Click += m_cmbSumbitTrial_Click;
+			m_cmdSubmitTrial.Click += m_cmdSubmitTrial_Click;
 
 			// Component List
 			m_chkComponentsList.SelectedIndexChanged += m_chkComponentsList_SelectedIndexChanged;
@@ -2046,7 +2046,7 @@ namespace PELDEBEX.Deploy.PersonalSetup.Wizard
 			}
 		}
 
-		private void m_cmbSumbitTrial_Click(object sender, EventArgs e)
+		private void m_cmdSubmitTrial_Click(object sender, EventArgs e)
 		{
 			// Validation mode is manual, so rules run only through these explicit calls. The name
 			// fields are checked only for new accounts.
